@@ -19,7 +19,7 @@ namespace Obdalin.Applib.APPB06
 				// The table object is created before the transaction starts; BeginTran must
 				// precede SaveData so the write can be rolled back.
 				Odb.BeginTran();	
-				ExchTable exTableH=(ExchTable)pb06h.SaveData();
+				ExchTable exTableH=pb06h.SaveData();
 				// The saved table is put into SendParam under its own name so the caller receives
 				// the stored row back.
 				Odb.SendParam[exTableH.TableName]=exTableH;
@@ -69,7 +69,7 @@ namespace Obdalin.Applib.APPB06
 			try
 			{
 				mespb06h pb06h=new mespb06h(Odb);	
-				ExchTable exTableH=(ExchTable)pb06h.GetData();						
+				ExchTable exTableH=pb06h.GetData();						
 				Odb.SendParam[exTableH.TableName]=exTableH;
 			}
 			catch (Exception e)
